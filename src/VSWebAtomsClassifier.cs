@@ -73,8 +73,8 @@ namespace VSWebAtoms
             // which kind it was.
             OneWayBinding =
                 new Regex(
-                    Build("BindingOneWay", "\\\"\\[(.*)\\]\\\"")+"|"+
-                    Build("BindingOneTime", "\\\"\\{(.*)\\}\\\""),
+                    Build("BindingOneWay", "\\\"\\[(.*?)\\]\\\"")+"|"+
+                    Build("BindingOneTime", "\\\"\\{(.*?)\\}\\\""),
                     RegexOptions.IgnoreCase | RegexOptions.Compiled);
 
             // In an alternation, the first alternative that matches at a position wins. So $[name]
@@ -121,8 +121,9 @@ namespace VSWebAtoms
             // The span is widened to whole lines so that a construct cut by the requested span's
             // edges is still matched in full.
             var start = span.Start.GetContainingLine();
-            // End is exclusive, so the last character in the span is at End - 1.
-            var end = (span.End - 1).GetContainingLine();
+            // End is exclusive, so the last character in the span is at End - 1; an empty span has
+            // none and stays on its own line.
+            var end = (span.IsEmpty ? span.End : span.End - 1).GetContainingLine();
             span = new SnapshotSpan(start.Start, end.End);
 
             var content = span.Snapshot.GetText(span);

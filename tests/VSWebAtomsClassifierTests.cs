@@ -41,6 +41,13 @@ namespace Tests
                 "VSWebAtomsStyle style-y",
                 "VSWebAtomsKeyword null",
             }, Describe(Classify(text, 0, text.Length)));
+            text = "<p x=\"[a]\" y=\"{b}\" z=\"{c}\" w=\"[d]\">";
+            Assert.Equal(new[] {
+                "VSWebAtomsBindingOneWay \"[a]\"",
+                "VSWebAtomsBindingOneTime \"{b}\"",
+                "VSWebAtomsBindingOneTime \"{c}\"",
+                "VSWebAtomsBindingOneWay \"[d]\"",
+            }, Describe(Classify(text, 0, text.Length)));
         }
 
         [Fact]
@@ -54,6 +61,7 @@ namespace Tests
                 "VSWebAtomsBinding $data.y",
             }, Describe(spans));
             Assert.Equal(text.IndexOf("$data"), spans[2].Span.Start.Position);
+            Assert.Equal(new[] { "VSWebAtomsKeyword null" }, Describe(Classify("null", 0, 0)));
         }
 
         [Fact]
