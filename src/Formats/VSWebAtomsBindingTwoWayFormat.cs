@@ -23,9 +23,8 @@ namespace VSWebAtoms.Formats {
             this.DisplayName = "Web Atoms Two Way Binding"; //human readable version of the name
             this.IsBold = true;
             this.ForegroundColor = Colors.DarkBlue;
-            // RGB (255, 228, 196) is the bisque background. No BackgroundOpacity is set here, so
-            // the editor default applies.
-            this.BackgroundColor = Color.FromRgb(255, 228, 196);
+            // No BackgroundOpacity is set for the bisque background, so the editor default applies.
+            this.BackgroundColor = Colors.Bisque;
         }
     }
 }
